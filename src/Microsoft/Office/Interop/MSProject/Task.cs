@@ -17,7 +17,7 @@ namespace Microsoft.Office.Interop.MSProject
         /// must convert them.
         /// </summary>
         [DispId(188743680)]
-        object Work
+        dynamic Work
         {
             [return: MarshalAs(UnmanagedType.Struct)]
             [DispId(188743680)]
@@ -28,7 +28,7 @@ namespace Microsoft.Office.Interop.MSProject
         }
 
         [DispId(188743684)]
-        object RemainingWork
+        dynamic RemainingWork
         {
             [return: MarshalAs(UnmanagedType.Struct)]
             [DispId(188743684)]
@@ -60,7 +60,7 @@ namespace Microsoft.Office.Interop.MSProject
         }
 
         [DispId(188743705)]
-        object Priority
+        dynamic Priority
         {
             [return: MarshalAs(UnmanagedType.Struct)]
             [DispId(188743705)]
@@ -71,7 +71,7 @@ namespace Microsoft.Office.Interop.MSProject
         }
 
         [DispId(188743713)]
-        object PercentWorkComplete
+        dynamic PercentWorkComplete
         {
             [return: MarshalAs(UnmanagedType.Struct)]
             [DispId(188743713)]
@@ -107,7 +107,7 @@ namespace Microsoft.Office.Interop.MSProject
         }
 
         [DispId(188743752)]
-        object Flag1
+        dynamic Flag1
         {
             [return: MarshalAs(UnmanagedType.Struct)]
             [DispId(188743752)]
