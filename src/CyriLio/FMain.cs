@@ -21,34 +21,39 @@ namespace CyriLio
             MSProjectTimer.Start();
         }
 
+        private void SelectFBFileButton_Click(object sender, EventArgs e)
+        {
+            SelectFBFile(FBFileOpenFileDialog, FBFileNameTextBox);
+        }
+
         /// <summary>
         /// Starts in the folder of the current file if that folder exists, otherwise in the
         /// configured path. A chosen file's folder becomes the new configured path.
         /// </summary>
-        private void SelectFBFileButton_Click(object sender, EventArgs e)
+        internal static void SelectFBFile(OpenFileDialog fbFileOpenFileDialog, TextBox fbFileNameTextBox)
         {
             // If file name is empty check target directory property
-            if (!string.IsNullOrEmpty(FBFileNameTextBox.Text))
+            if (!string.IsNullOrEmpty(fbFileNameTextBox.Text))
             {
                 // Check the target directory for existance
-                var fileInfo = new FileInfo(FBFileNameTextBox.Text);
+                var fileInfo = new FileInfo(fbFileNameTextBox.Text);
                 if (Directory.Exists(fileInfo.DirectoryName))
                 {
-                    FBFileOpenFileDialog.InitialDirectory = fileInfo.DirectoryName;
+                    fbFileOpenFileDialog.InitialDirectory = fileInfo.DirectoryName;
                 }
             }
             else
             {
-                FBFileOpenFileDialog.InitialDirectory = ApplicationConfiguration.FBFilePath;
+                fbFileOpenFileDialog.InitialDirectory = ApplicationConfiguration.FBFilePath;
             }
 
             // Check if user doesn't cancel selection
-            if (FBFileOpenFileDialog.ShowDialog() == DialogResult.OK)
+            if (fbFileOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
-                FBFileNameTextBox.Text = FBFileOpenFileDialog.FileName;
+                fbFileNameTextBox.Text = fbFileOpenFileDialog.FileName;
 
                 // Set target directory
-                var fileInfo = new FileInfo(FBFileNameTextBox.Text);
+                var fileInfo = new FileInfo(fbFileNameTextBox.Text);
                 if (Directory.Exists(fileInfo.DirectoryName))
                 {
                     ApplicationConfiguration.FBFilePath = fileInfo.DirectoryName;
@@ -58,17 +63,22 @@ namespace CyriLio
 
         private void SynchronizeButton_Click(object sender, EventArgs e)
         {
+            Synchronize(this, MSProjectTimer, FBFileNameTextBox.Text);
+        }
+
+        internal static void Synchronize(Form owner, Timer msProjectTimer, string fbFileName)
+        {
             // Polling stops and the window is disabled while the modal dialog runs; both are
             // restored once it closes. ShowDialog does not dispose the form, so the using does.
-            MSProjectTimer.Enabled = false;
-            this.Enabled = false;
-            using (var fProgress = new FSynchronizationProgress(FBFileNameTextBox.Text))
+            msProjectTimer.Enabled = false;
+            owner.Enabled = false;
+            using (var fProgress = new FSynchronizationProgress(fbFileName))
             {
-                fProgress.ShowDialog(this);
+                fProgress.ShowDialog(owner);
             }
 
-            this.Enabled = true;
-            MSProjectTimer.Enabled = true;
+            owner.Enabled = true;
+            msProjectTimer.Enabled = true;
         }
 
         private void MSProjectTimer_Tick(object sender, EventArgs e)
