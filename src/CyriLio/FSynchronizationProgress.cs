@@ -190,7 +190,15 @@ namespace CyriLio
                 SaveDifferencesIntoFile(tempFileHandler, taskDifferences, TaskDifferenceType.NewTask);
             }
 
-            System.Diagnostics.Process.Start(filePath);
+            // Mono cannot open a document through Process.Start on Unix, so xdg-open is asked to.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + filePath + "\"");
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(filePath);
+            }
         }
 
         /// <summary>

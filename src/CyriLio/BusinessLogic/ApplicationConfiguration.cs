@@ -99,10 +99,9 @@ namespace CyriLio.BusinessLogic
         /// <value><c>true</c> if advanced UI; otherwise, <c>false</c>.</value>
         public static bool AdvancedUI
         {
-            // Ordinal and case-sensitive; only the exact text "true" counts, which matches the
-            // stored bool.ToString result "True" only if it is lower-cased, so a saved true reads
-            // back as false.
-            get { return String.CompareOrdinal(GetSetting("AdvancedUI"), "true") == 0; }
+            // Case-insensitive, so both the stored bool.ToString result "True" and a hand-written
+            // "true" count.
+            get { return String.Equals(GetSetting("AdvancedUI"), "true", StringComparison.OrdinalIgnoreCase); }
             set { SaveSetting("AdvancedUI", value.ToString()); }
         }
     }

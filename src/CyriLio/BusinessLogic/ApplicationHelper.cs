@@ -31,17 +31,17 @@ namespace CyriLio.BusinessLogic
             var timeDifference = DateTime.UtcNow.Subtract(dateTimeUTC);
             if (timeDifference.TotalDays >= 1)
             {
-                // N0 rounds the shown figure but the plural test uses the exact value, so 1.4 days
-                // prints "1 days ago".
-                result.AppendFormat("{0:N0} day{1} ago", timeDifference.TotalDays, timeDifference.TotalDays > 1 ? "s" : String.Empty);
+                // N0 rounds the shown figure, and the plural follows the rounded figure, so 1.4
+                // days prints "1 day ago".
+                result.AppendFormat("{0:N0} day{1} ago", timeDifference.TotalDays, Math.Round(timeDifference.TotalDays) > 1 ? "s" : String.Empty);
             }
             else if (timeDifference.TotalHours >= 1)
             {
-                result.AppendFormat("{0:N0} hour{1} ago", timeDifference.TotalHours, timeDifference.TotalHours > 1 ? "s" : String.Empty);
+                result.AppendFormat("{0:N0} hour{1} ago", timeDifference.TotalHours, Math.Round(timeDifference.TotalHours) > 1 ? "s" : String.Empty);
             }
             else if (timeDifference.TotalMinutes >= 1)
             {
-                result.AppendFormat("{0:N0} minute{1} ago", timeDifference.TotalMinutes, timeDifference.TotalMinutes > 1 ? "s" : String.Empty);
+                result.AppendFormat("{0:N0} minute{1} ago", timeDifference.TotalMinutes, Math.Round(timeDifference.TotalMinutes) > 1 ? "s" : String.Empty);
             }
             else
             {

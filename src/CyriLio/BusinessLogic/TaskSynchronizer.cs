@@ -19,9 +19,8 @@ namespace CyriLio.BusinessLogic
             if (this.ProgressChanged != null)
             {
                 // Scales the local percentage onto the ProgressMin..ProgressMax span, e.g. 70 with
-                // min 0 and max 50 reports 35. Note that ProgressMin is not added back, so a
-                // non-zero min only narrows the span.
-                var progressPercentageOffset = (int)(((double)progressPercentage * (ProgressMax - ProgressMin)) / 100);
+                // min 20 and max 70 reports 20 + 35 = 55.
+                var progressPercentageOffset = ProgressMin + (int)(((double)progressPercentage * (ProgressMax - ProgressMin)) / 100);
                 var args = new ProgressChangedEventArgs(progressPercentageOffset, userState);
                 this.ProgressChanged(this, args);
             }
