@@ -95,5 +95,16 @@ namespace CyriLio.Tests
             Assert.Equal("Incomplete Tasks", plan.CurrentFilter);
             Assert.True(new Application().ScreenUpdating);
         }
+
+        [Fact]
+        public void CellInAColumnTheTableDoesNotShowIsSkipped()
+        {
+            var plan = TestFiles.OpenPlan("Text1,Name\n1,A\n");
+            var proxy = new MSProjectProxy(MSProjectProxy.ActiveProject);
+
+            Assert.False(proxy.ChangeCellCellColor(1, "Text2", 9421050));
+            Assert.True(proxy.ChangeCellCellColor(1, "Name", 9421050));
+            Assert.Equal(new[] { "Name" }, plan.TaskList[0].CellColors.Keys);
+        }
     }
 }
