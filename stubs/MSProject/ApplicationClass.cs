@@ -95,14 +95,19 @@ namespace Microsoft.Office.Interop.MSProject
                 throw new COMException("The field " + Column + " is not in the table.", 1101);
             }
 
-            var id = RowRelative is bool && (bool)RowRelative ? _activeProject.CurrentRow + Row : Row;
-            return Select(_activeProject.TaskList.Where(t => t.ID == id), new[] { Column });
+            return Select(TasksAt(Row, RowRelative), new[] { Column });
         }
 
         public bool SelectRow(object Row, object RowRelative, object Height, object Extend, object Add)
         {
-            var id = RowRelative is bool && (bool)RowRelative ? _activeProject.CurrentRow + Convert.ToInt32(Row) : Convert.ToInt32(Row);
-            return Select(_activeProject.TaskList.Where(t => t.ID == id), _activeProject.Columns);
+            return Select(TasksAt(Row, RowRelative), _activeProject.Columns);
+        }
+
+        // The task with the ID row, or row rows below the current row when rowRelative is true.
+        private static IEnumerable<TaskClass> TasksAt(object row, object rowRelative)
+        {
+            var id = (rowRelative is bool && (bool)rowRelative ? _activeProject.CurrentRow : 0) + Convert.ToInt32(row);
+            return _activeProject.TaskList.Where(t => t.ID == id);
         }
 
         public bool SelectTaskColumn(object Column, object Additional, object Extend, object Add)
