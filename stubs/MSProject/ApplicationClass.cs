@@ -92,7 +92,7 @@ namespace Microsoft.Office.Interop.MSProject
         {
             if (!_activeProject.Columns.Contains(Column))
             {
-                throw new COMException("The field " + Column + " is not in the table.", 1101);
+                throw new COMException("The field " + Column + " is not in the table.", unchecked((int)0x800A044D));
             }
 
             return Select(TasksAt(Row, RowRelative), new[] { Column });

@@ -275,10 +275,10 @@ namespace CyriLio.BusinessLogic
             }
             catch (COMException e)
             {
-                // 1101 is the error code that is treated as "column not shown in the current
-                // view". The caller gets false instead of an exception. Any other COM error is
-                // rethrown.
-                if (e.ErrorCode == 1101)
+                // Error 1101, in the low word of the HRESULT, is treated as "column not shown in
+                // the current view". The caller gets false instead of an exception. Any other COM
+                // error is rethrown.
+                if ((e.ErrorCode & 0xFFFF) == 1101)
                 {
                     Logger.DebugFormat("ChangeCellCellColor() - Column {0} is not visible in the MS Project", columnName);
                     return false;
