@@ -83,7 +83,7 @@ namespace CyriLio.BusinessLogic
 
                 try
                 {
-                    msProject = MSProjectApplication.ActiveProject;
+                    msProject = MSProjectApplication?.ActiveProject;
                 }
                 catch (COMException)
                 {
