@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using CyriLio.BusinessLogic;
 using Xunit;
@@ -15,6 +17,15 @@ namespace CyriLio.Tests
             {
                 var error = Assert.Throws<MissingColumnsInSourceFileException>(() => import.ReadExternalTasksFromCsv());
                 Assert.Equal("The FB file doesn't contain following columns: ESTIMATE (CURRENT) - HOURS, ELAPSED TIME - HOURS", error.Message);
+            }
+
+            // Without a column list the given message stands, also after a serialization round trip.
+            var formatter = new BinaryFormatter();
+            using (var stream = new MemoryStream())
+            {
+                formatter.Serialize(stream, new MissingColumnsInSourceFileException("No export"));
+                stream.Position = 0;
+                Assert.Equal("No export", ((Exception)formatter.Deserialize(stream)).Message);
             }
         }
 

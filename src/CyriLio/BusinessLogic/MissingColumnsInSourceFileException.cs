@@ -35,7 +35,8 @@ namespace CyriLio.BusinessLogic
         {
             // The round trip is ["A","B"] to "A,B" and back. A column name containing a comma
             // comes back as two entries.
-            this.MissingColumns = new List<string>(info.GetString("MissingColumns").Split(new char[] { ',' }));
+            var missingColumns = info.GetString("MissingColumns");
+            this.MissingColumns = missingColumns == null ? null : new List<string>(missingColumns.Split(new char[] { ',' }));
         }
 
         /// <summary>
@@ -44,7 +45,7 @@ namespace CyriLio.BusinessLogic
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             base.GetObjectData(info, context);
-            info.AddValue("MissingColumns", string.Join(",", this.MissingColumns));
+            info.AddValue("MissingColumns", this.MissingColumns == null ? null : string.Join(",", this.MissingColumns));
         }
 
         #region Constructor with additional arguments
@@ -68,10 +69,10 @@ namespace CyriLio.BusinessLogic
         {
             get
             {
-                // Built from MissingColumns alone; a message passed to the base constructors is
-                // not used. ["Work"] gives "column: Work", and ["Name","Work"] gives "columns:
-                // Name, Work".
-                return string.Format(CultureInfo.InvariantCulture, "The FB file doesn't contain following column{0}: " +
+                // Built from MissingColumns; without them, the message passed to the base
+                // constructors is used. ["Work"] gives "column: Work", and ["Name","Work"] gives
+                // "columns: Name, Work".
+                return this.MissingColumns == null ? base.Message : string.Format(CultureInfo.InvariantCulture, "The FB file doesn't contain following column{0}: " +
                     "{1}", this.MissingColumns.Count > 1 ? "s" : string.Empty, string.Join(", ", this.MissingColumns));
             }
         }
