@@ -64,14 +64,15 @@ namespace CyriLio.BusinessLogic
             }
 
             // The task is added with the tracker name first and the other fields are set
-            // afterwards through the proxy, so each write goes straight to the live task.
+            // afterwards through the proxy, so each write goes straight to the live task. Work is
+            // set after Resource so the assignment does not change it.
             return new MSTaskProxy(msProject.Tasks.Add(externalTask.Name))
             {
                 TaskNumber = externalTask.TaskNumber,
                 Milestone = externalTask.Milestone,
                 Priority = externalTask.Priority,
-                Work = externalTask.RemainingWork,
                 Resource = externalTask.Resource,
+                Work = externalTask.RemainingWork,
                 IgnoreForComparison = false
             };
         }
