@@ -94,6 +94,13 @@ namespace CyriLio.Tests
             Assert.Equal(7, plan.Tasks.Count);
             Assert.Equal("Incomplete Tasks", plan.CurrentFilter);
             Assert.True(new Application().ScreenUpdating);
+
+            // A step that fails leaves the view restored as well.
+            var failing = new TaskSynchronizer(new MSProjectProxy(MSProjectProxy.ActiveProject));
+            failing.ProgressChanged += (sender, e) => throw new System.InvalidOperationException(e.UserState.ToString());
+            Assert.Throws<System.InvalidOperationException>(() => failing.Synchronize(ReadExport()));
+            Assert.Equal("Incomplete Tasks", plan.CurrentFilter);
+            Assert.True(new Application().ScreenUpdating);
         }
 
         [Fact]

@@ -65,9 +65,9 @@ namespace CyriLio.BusinessLogic
         }
 
         /// <summary>
-        /// Save and restore always run, even when cancelled, so the user's grouping and filters
-        /// come back; an exception in between skips the restore. On cancellation the list holds
-        /// only what was found before it.
+        /// Save and restore always run, even when cancelled or when a step throws, so the user's
+        /// grouping and filters come back. On cancellation the list holds only what was found
+        /// before it.
         /// </summary>
         public IList<TaskDifference> Synchronize(IDictionary<string, ExternalTask> externalTasks)
         {
@@ -76,46 +76,51 @@ namespace CyriLio.BusinessLogic
             // Save MS Project state and modify grouping and filters 
             MSProjectProxy.SaveStateAndPrepareForSynchronization();
 
-            if (!this.CancellationPending)
+            try
             {
-                ReportProgress(5, "Expanding all subtasks in MS Project");
-                this.MSProjectProxy.ExpandAllSubtasks();
-            }
+                if (!this.CancellationPending)
+                {
+                    ReportProgress(5, "Expanding all subtasks in MS Project");
+                    this.MSProjectProxy.ExpandAllSubtasks();
+                }
 
-            if (!this.CancellationPending)
+                if (!this.CancellationPending)
+                {
+                    ReportProgress(10, "Removing previous highlighting");
+                    RemoveDifferencesHighlighting();
+                }
+
+                if (!this.CancellationPending)
+                {
+                    ReportProgress(15, "Comparing external tasks with tasks in MS Project");
+                    // Runs after the old highlighting is cleared, because this call itself colours
+                    // completed and ignored rows.
+                    taskDifferences = GetTaskDifferences(externalTasks);
+                }
+
+                if (!this.CancellationPending)
+                {
+                    ReportProgress(70, "Highlighting task differences");
+                    HighlightTaskDifferences(taskDifferences);
+                }
+
+                if (!this.CancellationPending)
+                {
+                    ReportProgress(80, "Collapsing subtasks");
+                    this.MSProjectProxy.CollapseSubtasksNotInProgress();
+                }
+
+                if (!this.CancellationPending)
+                {
+                    ReportProgress(90, "Going to first unfinished task");
+                    this.MSProjectProxy.GoToFirstUnfinishedTask();
+                }
+            }
+            finally
             {
-                ReportProgress(10, "Removing previous highlighting");
-                RemoveDifferencesHighlighting();
+                // Restore MS Project state
+                MSProjectProxy.RestoreStateAfterSynchronization();
             }
-
-            if (!this.CancellationPending)
-            {
-                ReportProgress(15, "Comparing external tasks with tasks in MS Project");
-                // Runs after the old highlighting is cleared, because this call itself colours
-                // completed and ignored rows.
-                taskDifferences = GetTaskDifferences(externalTasks);
-            }
-
-            if (!this.CancellationPending)
-            {
-                ReportProgress(70, "Highlighting task differences");
-                HighlightTaskDifferences(taskDifferences);
-            }
-
-            if (!this.CancellationPending)
-            {
-                ReportProgress(80, "Collapsing subtasks");
-                this.MSProjectProxy.CollapseSubtasksNotInProgress();
-            }
-
-            if (!this.CancellationPending)
-            {
-                ReportProgress(90, "Going to first unfinished task");
-                this.MSProjectProxy.GoToFirstUnfinishedTask();
-            }
-
-            // Restore MS Project state
-            MSProjectProxy.RestoreStateAfterSynchronization();
 
             return taskDifferences;
         }
