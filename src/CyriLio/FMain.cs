@@ -41,6 +41,10 @@ namespace CyriLio
                 {
                     fbFileOpenFileDialog.InitialDirectory = fileInfo.DirectoryName;
                 }
+                else
+                {
+                    fbFileOpenFileDialog.InitialDirectory = ApplicationConfiguration.FBFilePath;
+                }
             }
             else
             {

@@ -160,8 +160,9 @@ namespace CyriLio
         private static void ShowDifferences(IList<TaskDifference> taskDifferences)
         {
             // ".txt" is appended so Process.Start picks the application registered for text files.
-            string filePath = Path.GetTempFileName() + ".txt";
+            string filePath = Path.GetTempFileName();
             File.Delete(filePath);
+            filePath += ".txt";
             // Sections are written in this order, and a type with no entries adds nothing.
             using (var tempFileHandler = new StreamWriter(filePath))
             {
