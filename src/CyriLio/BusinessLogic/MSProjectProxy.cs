@@ -171,28 +171,22 @@ namespace CyriLio.BusinessLogic
 
         private static void AddColumn(int columnPosition, string fieldName, string title, int width)
         {
-            object columnPositionObj = columnPosition;
-            object fieldNameObj = fieldName;
-            object titleObj = title;
-            object widthObj = width;
-            object hidden = "";
-            object align = true;
-            object autoWidth = true;
-            object bestFit = 255;
-            object bestFitMin = 1;
+            object newName = "";
+            object showInMenu = true;
+            object lockFirstColumn = true;
+            object dateFormat = 255;
+            object rowHeight = 1;
 
             // Inserts the field into the Entry table at the given position, then re-applies the
             // table so the change shows.
-            MSProjectApplication.TableEditEx("&Entry", true, Type.Missing, Type.Missing, hidden, Type.Missing, fieldNameObj, titleObj, widthObj, Type.Missing, align, autoWidth, bestFit, bestFitMin, columnPositionObj, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            MSProjectApplication.TableEditEx("&Entry", true, Type.Missing, Type.Missing, newName, Type.Missing, fieldName, title, width, Type.Missing, showInMenu, lockFirstColumn, dateFormat, rowHeight, columnPosition, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 
-            object tableName = "&Entry";
-            MSProjectApplication.TableApply(tableName);
+            MSProjectApplication.TableApply("&Entry");
         }
 
         private static void DeleteColumn(string fieldName)
         {
-            object fieldNameObj = fieldName;
-            MSProjectApplication.SelectTaskColumn(fieldNameObj);
+            MSProjectApplication.SelectTaskColumn(fieldName);
             MSProjectApplication.ColumnDelete();
         }
 
