@@ -22,7 +22,7 @@ namespace CyriLio.BusinessLogic
             var section = config.AppSettings;
             var element = section.Settings[settingName];
 
-            return element != null ? section.Settings[settingName].Value : string.Empty;
+            return element != null ? element.Value : string.Empty;
         }
 
         private static void SaveSetting(string settingName, string settingValue)
